@@ -9,6 +9,7 @@ static public class Program
     static Carrotate platform;
     static Ontrigger trigger;
     static NextSceneopener next;
+    static MainLoadScript revive;
 
     static public string Open()
     {
@@ -23,6 +24,10 @@ static public class Program
         platform = new GameObject("Platform").AddComponent<Carrotate>();
         trigger = new GameObject("Trigger").AddComponent<Ontrigger>();
         next = new GameObject("Next").AddComponent<NextSceneopener>();
+        revive = new GameObject("Revive").AddComponent<MainLoadScript>();
+        revive.ReviveCountText = new GameObject("ReviveCount").AddComponent<Text>();
+        revive.b2 = new GameObject("b2");
+        Engine.Frame(1f);
         return "scene " + SceneManager.active;
     }
 
@@ -37,6 +42,21 @@ static public class Program
         {
             next.nextsceneopen();
             return "scene " + SceneManager.active;
+        }
+        if (int.TryParse(arg, out int counter))
+        {
+            MainLoadScript.reviveCounter = counter;
+            revive.StartCoroutine(revive.five());
+            string lines = "";
+            for (int second = 0; second <= counter; second++)
+            {
+                if (second > 0)
+                {
+                    Engine.Frame(1f);
+                }
+                lines += "\n" + second + "s: " + revive.ReviveCountText.text + (revive.b2.activeSelf ? "" : ", b2 hidden");
+            }
+            return lines.Substring(1);
         }
         trigger.OnTriggerEnter(new GameObject(arg).AddComponent<Collider>());
         return arg + ": selected " + UIGaragePage.instance.SelectedCarImage.sprite?.name;

@@ -34,7 +34,7 @@ public class MainLoadScript : MonoBehaviour
             yield return new WaitForSecondsRealtime(1f);
             StartCoroutine(five());
         }
-        if (reviveCounter == 0)
+        else if (reviveCounter == 0)
         {
 
             MainLoadScript_ins.b2.SetActive(false);

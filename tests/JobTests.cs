@@ -50,4 +50,10 @@ public class JobTests
     {
         Assert.Equal("scene 2", Program.Play("next"));
     }
+
+    [Fact]
+    public void ReviveHidesB2ASecondAfterZero()
+    {
+        Assert.Equal("0s: 2\n1s: 1\n2s: 0\n3s: 0, b2 hidden", Program.Play("3"));
+    }
 }
