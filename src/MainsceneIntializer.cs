@@ -42,7 +42,7 @@ public class MainsceneIntializer : MonoBehaviour
 
     IEnumerator check()
     {
-        while (asyncLoad.progress >= 0.9f)
+        while (asyncLoad.progress < 0.9f)
         {
             yield return null;
         }

@@ -23,6 +23,12 @@ public class JobTests
             Engine.Frame(1f);
         }
         Assert.Equal("1", SceneManager.active);
+        PlayerPrefs.SetInt("FirstLoad", 0);
+        new GameObject("Loader").AddComponent<MainsceneIntializer>();
+        Engine.Frame(1f);
+        Assert.Equal("1", SceneManager.active);
+        Engine.Frame(1f);
+        Assert.Equal("Main", SceneManager.active);
     }
 
     [Fact]
