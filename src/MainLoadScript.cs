@@ -8,7 +8,7 @@ public class MainLoadScript : MonoBehaviour
 {
     public GameObject Loading;
     public GameObject MainCanvas;
-    public UnityEngine.UI.Text ReviveCountText;
+    public Text ReviveCountText;
     static public MainLoadScript MainLoadScript_ins;
     static public int reviveCounter;
     public GameObject b2;
@@ -30,7 +30,7 @@ public class MainLoadScript : MonoBehaviour
         if (reviveCounter > 0)
         {
             reviveCounter -= 1;
-            MainLoadScript_ins.ReviveCountText.GetComponent<UnityEngine.UI.Text>().text = reviveCounter.ToString();
+            MainLoadScript_ins.ReviveCountText.text = reviveCounter.ToString();
             yield return new WaitForSecondsRealtime(1f);
             StartCoroutine(five());
         }
